@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class BatteryCollect : MonoBehaviour
+{
+    public static int charge;
+}
