@@ -64,7 +64,7 @@ public class LapTime : MonoBehaviour
         GUI.EndGroup();
 
 
-        if (Lastlap < roundedTimer)
+        if (BestMinutes*60 + BestSeconds == 0 || Lastlap < BestMinutes*60 + BestSeconds)
         {
             BestMinutes = LastMinutes;
             BestSeconds = LastSeconds;

@@ -57,16 +57,20 @@ public class JobTests
     {
         Collider car = Scenes.Car().GetComponent<Collider>();
         LapTime lap = new GameObject("StartLine").AddComponent<LapTime>();
-        Time.time = 5;
-        lap.OnTriggerExit(car);
-        Time.time = 35.9f;
-        lap.OnGUI();
-        lap.OnTriggerEnter(car);
-        Time.time = 100;
-        GUI.labels.Clear();
-        lap.OnGUI();
-        Assert.Equal(new[] { "540 10 Current Lap:01:35", "540 30 Last Lap:00:30", "540 50 Best Lap:00:30" },
-            GUI.labels.Select(l => l.Key.x + " " + l.Key.y + " " + l.Value));
+        Func<float, float, float, string[]> drive = (start, finish, now) =>
+        {
+            Time.time = start;
+            lap.OnTriggerExit(car);
+            Time.time = finish;
+            lap.OnGUI();
+            lap.OnTriggerEnter(car);
+            Time.time = now;
+            GUI.labels.Clear();
+            lap.OnGUI();
+            return GUI.labels.Select(l => l.Key.x + " " + l.Key.y + " " + l.Value).ToArray();
+        };
+        Assert.Equal(new[] { "540 10 Current Lap:01:35", "540 30 Last Lap:00:30", "540 50 Best Lap:00:30" }, drive(5, 35.9f, 100));
+        Assert.Equal(new[] { "540 10 Current Lap:02:30", "540 30 Last Lap:00:50", "540 50 Best Lap:00:30" }, drive(100, 150.5f, 250));
     }
 
     [Fact]
